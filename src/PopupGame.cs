@@ -216,6 +216,7 @@ public class PopupGame : MonoBehaviour
 	}
 	public void TimeScalePause()
 	{	
+		Time.timeScale = 0f;
 	}
 	public void HandleNoMoreMove() {
 		GamePlayController.gamePlayController.mapController.NoMoreMove();
@@ -404,7 +405,6 @@ public class PopupGame : MonoBehaviour
 	public void Button_Home()
 	{
 		SoundController.sound.Click();
-		this.Reset();
 		if(PlayerPrefs.HasKey("FBID"))
 		{
 			DataManager.instance.updateDataPlayer("coins",PlayerPrefs.GetInt("coins").ToString());
@@ -424,7 +424,7 @@ public class PopupGame : MonoBehaviour
 			}
 
 		}
-
+		this.Reset();
 		Application.LoadLevel("MapLevel");
 	}
 	/// <summary>

@@ -1,0 +1,7 @@
+public class GameManager
+{
+	/// <summary>
+	/// The moves left.
+	/// </summary>
+	public static int MOVE;
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class MapController : MonoBehaviour
+{
+	public void NoMoreMove()
+	{
+		base.StartCoroutine(GamePlayController.gamePlayController.CheckStateGame());
+	}
+}

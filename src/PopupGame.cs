@@ -156,8 +156,7 @@ public class PopupGame : MonoBehaviour
 	/// </summary>
 	private void OnEnable()
 	{
-		int num = PlayerPrefs.GetInt("coins");
-		this.coint.text = num.ToString();
+		this.coint.text = PlayerPrefs.GetInt("coins").ToString();
 	}
 	/// <summary>
 	/// Any stored value other than "ON", or a missing key, shows the toggle as off.
@@ -264,8 +263,7 @@ public class PopupGame : MonoBehaviour
 			{
 				base.StartCoroutine(this.EffectStars(this.star1, 1f));
 				base.StartCoroutine(this.EffectStars(this.star2, 1.5f));
-				int num = PlayerPrefs.GetInt("NumberStar" + Contance.NUMBER_LEVEL.ToString());
-				if (num < 2)
+				if (PlayerPrefs.GetInt("NumberStar" + Contance.NUMBER_LEVEL.ToString()) < 2)
 				{
 					PlayerPrefs.SetInt("NumberStar" + Contance.NUMBER_LEVEL.ToString(), 2);
 				}
@@ -276,8 +274,7 @@ public class PopupGame : MonoBehaviour
 				if (Contance.SCORE >= Contance.SCORES[0])
 				{
 					base.StartCoroutine(this.EffectStars(this.star1, 1f));
-					int num2 = PlayerPrefs.GetInt("NumberStar" + Contance.NUMBER_LEVEL.ToString());
-					if (num2 < 1)
+					if (PlayerPrefs.GetInt("NumberStar" + Contance.NUMBER_LEVEL.ToString()) < 1)
 					{
 						PlayerPrefs.SetInt("NumberStar" + Contance.NUMBER_LEVEL.ToString(), 1);
 					}	
@@ -323,8 +320,7 @@ public class PopupGame : MonoBehaviour
 		this.panelPopup.SetActive(true);
 		this.dialogBuyMove.SetActive(true);
 		this._Coins();
-		int num = PlayerPrefs.GetInt("coins");
-		this.textCoins_dialogBuyMove.text = string.Empty + num;
+		this.textCoins_dialogBuyMove.text = string.Empty + PlayerPrefs.GetInt("coins");
 		iTween.MoveTo(this.dialogBuyMove,iTween.Hash(new object[]{"position",new Vector3(0f,0f,0f),"time",0.55f,"easetype",iTween.EaseType.easeOutBounce}));
 	}
 	/// <summary>
@@ -332,8 +328,7 @@ public class PopupGame : MonoBehaviour
 	/// buy-coins buttons.
 	/// </summary>
 	public void _Coins() {
-		int num = PlayerPrefs.GetInt("coins");
-		if (num >= 20)
+		if (PlayerPrefs.GetInt("coins") >= 20)
 		{
 			this.dialogBuyMoveBT.gameObject.SetActive(true);
 			this.getFreeCoinsBT.gameObject.SetActive(false);
@@ -385,8 +380,7 @@ public class PopupGame : MonoBehaviour
 		}
 		if (Contance.GAME_WIN)
 		{
-			int num = PlayerPrefs.GetInt("hlevel");
-			if (Contance.NUMBER_LEVEL > num)
+			if (Contance.NUMBER_LEVEL > PlayerPrefs.GetInt("hlevel"))
 			{
 				Debug.Log("hlevel...game win" + PlayerPrefs.GetInt("hlevel"));
 				PlayerPrefs.SetInt("hlevel", Contance.NUMBER_LEVEL);
@@ -411,8 +405,7 @@ public class PopupGame : MonoBehaviour
 		}
 		if (Contance.GAME_WIN)
 		{
-			int num = PlayerPrefs.GetInt("hlevel");
-			if (Contance.NUMBER_LEVEL > num)
+			if (Contance.NUMBER_LEVEL > PlayerPrefs.GetInt("hlevel"))
 			{
 				Debug.Log("hlevel...game win" + PlayerPrefs.GetInt("hlevel"));
 				PlayerPrefs.SetInt("hlevel", Contance.NUMBER_LEVEL);
@@ -443,8 +436,7 @@ public class PopupGame : MonoBehaviour
 		}
 		if (Contance.GAME_WIN)
 		{
-			int num = PlayerPrefs.GetInt("hlevel");
-			if (Contance.NUMBER_LEVEL > num)
+			if (Contance.NUMBER_LEVEL > PlayerPrefs.GetInt("hlevel"))
 			{
 				Debug.Log("hlevel...game win" + PlayerPrefs.GetInt("hlevel"));
 				PlayerPrefs.SetInt("hlevel", Contance.NUMBER_LEVEL);
@@ -467,8 +459,7 @@ public class PopupGame : MonoBehaviour
 		}
 		if (Contance.GAME_WIN)
 		{
-			int num = PlayerPrefs.GetInt("hlevel");
-			if (Contance.NUMBER_LEVEL > num)
+			if (Contance.NUMBER_LEVEL > PlayerPrefs.GetInt("hlevel"))
 			{
 				Debug.Log("hlevel...game win" + PlayerPrefs.GetInt("hlevel"));
 				PlayerPrefs.SetInt("hlevel", Contance.NUMBER_LEVEL);
@@ -491,8 +482,7 @@ public class PopupGame : MonoBehaviour
 		}
 		if (Contance.GAME_WIN)
 		{
-			int num = PlayerPrefs.GetInt("hlevel");
-			if (Contance.NUMBER_LEVEL > num)
+			if (Contance.NUMBER_LEVEL > PlayerPrefs.GetInt("hlevel"))
 			{
 				Debug.Log("hlevel...game win" + PlayerPrefs.GetInt("hlevel"));
 				PlayerPrefs.SetInt("hlevel", Contance.NUMBER_LEVEL);
@@ -515,8 +505,7 @@ public class PopupGame : MonoBehaviour
 		}
 		if (Contance.GAME_WIN)
 		{
-			int num = PlayerPrefs.GetInt("hlevel");
-			if (Contance.NUMBER_LEVEL > num)
+			if (Contance.NUMBER_LEVEL > PlayerPrefs.GetInt("hlevel"))
 			{
 				Debug.Log("hlevel...game win" + PlayerPrefs.GetInt("hlevel"));
 				PlayerPrefs.SetInt("hlevel", Contance.NUMBER_LEVEL);
@@ -544,8 +533,7 @@ public class PopupGame : MonoBehaviour
 		}
 		if (Contance.GAME_WIN)
 		{
-			int num = PlayerPrefs.GetInt("hlevel");
-			if (Contance.NUMBER_LEVEL > num)
+			if (Contance.NUMBER_LEVEL > PlayerPrefs.GetInt("hlevel"))
 			{
 				Debug.Log("hlevel...game win" + PlayerPrefs.GetInt("hlevel"));
 				PlayerPrefs.SetInt("hlevel", Contance.NUMBER_LEVEL);
@@ -608,18 +596,18 @@ public class PopupGame : MonoBehaviour
 	/// </summary>
 	public void Button_Yes_BuyMove()
 	{
-		int num = PlayerPrefs.GetInt("coins");
-		if (num >= 20)
+		int coins = PlayerPrefs.GetInt("coins");
+		if (coins >= 20)
 		{
-			num -= 20;
-			PlayerPrefs.SetInt("coins", num);
+			coins -= 20;
+			PlayerPrefs.SetInt("coins", coins);
 			PlayerPrefs.Save();
 			GameManager.MOVE += 5;
 			GamePlayController.gamePlayController.UpdateMoveDisplay();
 			// FinishMove deactivates only panelPopup; dialogBuyMove itself stays active.
 			iTween.MoveTo(this.dialogBuyMove,iTween.Hash(new object[]{"position", new Vector3(0f, -11f, 0f),"time",0.55f,"easetype",iTween.EaseType.easeOutBounce,"oncomplete","FinishMove","oncompletetarget",base.gameObject}));
 			GamePlayController.gamePlayController.isReceivingInput = true;
-			this.textCoins_dialogBuyMove.text = string.Empty + num;
+			this.textCoins_dialogBuyMove.text = string.Empty + coins;
 			// Clearing the lose flag and reopening input lets play continue with the bought moves.
 			Contance.GAME_LOSE = false;
 			GamePlayController.gamePlayController.isShowBuyMove = true;

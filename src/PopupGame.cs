@@ -295,7 +295,7 @@ public class PopupGame : MonoBehaviour
 	}
 	private void CheckTitleAndScore()
 	{
-		this.title.text = Contance.TITLE.ToString();
+		this.title.text = Contance.TITLE;
 		// Strictly greater, so equalling the best does not count as new. A missing key reads as 0.
 		if (Contance.SCORE > PlayerPrefs.GetInt("BestScore" + Contance.NUMBER_LEVEL.ToString()))
 		{
